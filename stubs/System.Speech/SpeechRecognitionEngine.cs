@@ -1,0 +1,148 @@
+// Stand-in for the System.Speech recognizer, a speech engine with a microphone (a device): its microphone is the text file named by SPEECH_INPUT_FILE, one spoken phrase a line.
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.Globalization;
+using System.IO;
+using System.Threading;
+
+namespace System.Speech.Recognition
+{
+    public enum RecognizeMode { Single, Multiple }
+
+    public enum AudioState { Stopped, Silence, Speech }
+
+    public enum AudioSignalProblem { None, NoSignal, TooLoud, TooSoft, TooNoisy, TooFast, TooSlow }
+
+    public class RecognizerInfo
+    {
+        public RecognizerInfo(CultureInfo culture) { Culture = culture; }
+        public CultureInfo Culture { get; }
+    }
+
+    public class DictationGrammar
+    {
+        private readonly string _topic;
+        public DictationGrammar(string topic) { _topic = topic; }
+    }
+
+    public class RecognitionResult
+    {
+        public RecognitionResult(string text) { Text = text; }
+        public string Text { get; }
+    }
+
+    public class SpeechRecognizedEventArgs : EventArgs
+    {
+        public SpeechRecognizedEventArgs(string text) { Result = new RecognitionResult(text); }
+        public RecognitionResult Result { get; }
+    }
+
+    public class AudioLevelUpdatedEventArgs : EventArgs
+    {
+        public AudioLevelUpdatedEventArgs(int level) { AudioLevel = level; }
+        public int AudioLevel { get; }
+    }
+
+    public class AudioStateChangedEventArgs : EventArgs
+    {
+        public AudioStateChangedEventArgs(AudioState state) { AudioState = state; }
+        public AudioState AudioState { get; }
+    }
+
+    public class AudioSignalProblemOccurredEventArgs : EventArgs
+    {
+        public AudioSignalProblemOccurredEventArgs(AudioSignalProblem problem) { AudioSignalProblem = problem; }
+        public AudioSignalProblem AudioSignalProblem { get; }
+    }
+
+    public class SpeechRecognitionEngine : IDisposable
+    {
+        private readonly RecognizerInfo _recognizer;
+        private readonly List<DictationGrammar> _grammars = new List<DictationGrammar>();
+        private string[] _lines;
+        private int _next;
+        /// <summary>Counts starts and stops; a reading thread ends when it changes.</summary>
+        private int _run;
+        private bool _disposed;
+
+        public event EventHandler<SpeechRecognizedEventArgs> SpeechRecognized;
+        public event EventHandler<AudioLevelUpdatedEventArgs> AudioLevelUpdated;
+        public event EventHandler<AudioStateChangedEventArgs> AudioStateChanged;
+        public event EventHandler<AudioSignalProblemOccurredEventArgs> AudioSignalProblemOccurred;
+
+        public SpeechRecognitionEngine(RecognizerInfo recognizer) { _recognizer = recognizer; }
+
+        public static ReadOnlyCollection<RecognizerInfo> InstalledRecognizers()
+        {
+            return new List<RecognizerInfo> { new RecognizerInfo(new CultureInfo("en-US")) }.AsReadOnly();
+        }
+
+        public void LoadGrammar(DictationGrammar grammar) { _grammars.Add(grammar); }
+
+        public void SetInputToDefaultAudioDevice()
+        {
+            string file = Environment.GetEnvironmentVariable("SPEECH_INPUT_FILE");
+            if (file == null || !File.Exists(file))
+            {
+                throw new InvalidOperationException("No audio input device.");
+            }
+            _lines = File.ReadAllLines(file);
+        }
+
+        public void RecognizeAsync() { RecognizeAsync(RecognizeMode.Single); }
+
+        /// <summary>Reads on from the last phrase on a thread of its own, raising the events on the caller's SynchronizationContext.</summary>
+        public void RecognizeAsync(RecognizeMode mode)
+        {
+            if (_lines == null)
+            {
+                throw new InvalidOperationException("No audio input is set.");
+            }
+            SynchronizationContext context = SynchronizationContext.Current ?? new SynchronizationContext();
+            int run = ++_run;
+            new Thread(() =>
+            {
+                while (run == _run && _next < _lines.Length)
+                {
+                    string phrase = _lines[_next++];
+                    if (phrase.Length == 0)
+                    {
+                        Raise(context, AudioSignalProblemOccurred, new AudioSignalProblemOccurredEventArgs(AudioSignalProblem.NoSignal));
+                    }
+                    else
+                    {
+                        Raise(context, AudioStateChanged, new AudioStateChangedEventArgs(AudioState.Speech));
+                        Raise(context, AudioLevelUpdated, new AudioLevelUpdatedEventArgs(Math.Min(phrase.Length, 100)));
+                        Raise(context, SpeechRecognized, new SpeechRecognizedEventArgs(phrase));
+                        Raise(context, AudioStateChanged, new AudioStateChangedEventArgs(AudioState.Silence));
+                        if (mode == RecognizeMode.Single)
+                        {
+                            break;
+                        }
+                    }
+                    Thread.Sleep(500);
+                }
+                Raise(context, AudioStateChanged, new AudioStateChangedEventArgs(AudioState.Stopped));
+            }) { IsBackground = true }.Start();
+        }
+
+        public void RecognizeAsyncStop() { _run++; }
+
+        public void Dispose()
+        {
+            _run++;
+            _disposed = true;
+        }
+
+        private void Raise<T>(SynchronizationContext context, EventHandler<T> handler, T args) where T : EventArgs
+        {
+            context.Post(state =>
+            {
+                if (handler != null && !_disposed)
+                {
+                    handler(this, args);
+                }
+            }, null);
+        }
+    }
+}

@@ -1,0 +1,84 @@
+using System;
+using System.Diagnostics;
+using System.Linq;
+using System.Runtime.ExceptionServices;
+using System.Threading;
+using System.Windows.Forms;
+using editform;
+
+namespace tests
+{
+    /// <summary>
+    /// Drives the windows a test opens from a timer that ticks inside their message loops.
+    /// </summary>
+    static class Ui
+    {
+        public static editor Editor(string text)
+        {
+            return new editor { AllowRtf = false, UseSaveFileDialogWhenClosing = false, Document = text };
+        }
+
+        public static T Find<T>() where T : Form
+        {
+            return Application.OpenForms.OfType<T>().LastOrDefault();
+        }
+
+        /// <summary>
+        /// Clicks a button of the open dialog with this caption; false while there is none.
+        /// </summary>
+        public static bool Answer(string caption, string button)
+        {
+            Form box = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Text == caption && !(f is EditForm));
+            box?.Controls.OfType<Button>().First(b => b.Text == button).PerformClick();
+            return box != null;
+        }
+
+        /// <summary>
+        /// Opens the modal editor and runs the steps on it.
+        /// </summary>
+        public static void Edit(editor ed, params Func<EditForm, bool>[] steps)
+        {
+            Run(() => ed.DisplayEditForm(new Form()), steps.Select(s => (Func<bool>)(() => Find<EditForm>() != null && s(Find<EditForm>()))).ToArray());
+        }
+
+        /// <summary>
+        /// Calls show while a timer runs each step until it returns true. On a failure, or after 30 s,
+        /// the open windows are disposed and the failure is thrown here.
+        /// </summary>
+        public static void Run(Action show, params Func<bool>[] steps)
+        {
+            Exception error = null;
+            int next = 0;
+            Stopwatch watch = Stopwatch.StartNew();
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                try
+                {
+                    if (error == null && watch.Elapsed.TotalSeconds > 30)
+                        throw new TimeoutException("Step " + next + " did not finish.");
+                    if (error == null && steps[next]())
+                        next++;
+                }
+                catch (Exception x)
+                {
+                    error = x;
+                }
+                Form open = Application.OpenForms.Cast<Form>().LastOrDefault();
+                if (error != null)
+                    open?.Dispose();
+                if (next == steps.Length || (error != null && open == null))
+                    timer.Stop();
+            };
+            timer.Start();
+            show();
+            while (timer.Enabled)
+            {
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+            if (error != null)
+                ExceptionDispatchInfo.Capture(error).Throw();
+        }
+    }
+}
