@@ -73,6 +73,7 @@ namespace editform
             r.SpeechRecognized += new EventHandler<System.Speech.Recognition.SpeechRecognizedEventArgs>(recognizer_SpeechRecognized);
             r.AudioLevelUpdated += new EventHandler<System.Speech.Recognition.AudioLevelUpdatedEventArgs>(recognizer_AudioLevelUpdated);
             r.AudioStateChanged += new EventHandler<System.Speech.Recognition.AudioStateChangedEventArgs>(recognizer_AudioStateChanged);
+            r.AudioSignalProblemOccurred += new EventHandler<System.Speech.Recognition.AudioSignalProblemOccurredEventArgs>(recognizer_AudioSignalProblemOccurred);
 
             // SetInputToDefaultAudioDevice throws when no input device exists. The engine is still
             // kept in SRReference so that closing the form disposes it.
@@ -142,6 +143,7 @@ namespace editform
                     s = "Level Too Soft";
                 }
             }
+            lblStatus.Text = s;
 
         }
 
@@ -213,7 +215,7 @@ namespace editform
                     // this and the form still counts as unmuted.
                     try
                     {
-                        SRReference.RecognizeAsync();
+                        SRReference.RecognizeAsync(System.Speech.Recognition.RecognizeMode.Multiple);
                     }
                     catch
                     {
