@@ -5,9 +5,6 @@ using editform;
 
 namespace example
 {
-    /// <summary>
-    /// An owner window: Edit opens the modal editor and prints what it returns, Open a modeless one.
-    /// </summary>
     public class Program : Form
     {
         private readonly editor _editor = new editor();

@@ -12,7 +12,6 @@ namespace editform
     {
         private bool _allowdiscaccess;
         private bool _allowrtf;
-        private string _startfilename = string.Empty;
         private bool _saveonclosedialog;
         private bool _advancedprint;
         private bool _enablespeech;
@@ -21,7 +20,7 @@ namespace editform
         /// <summary>
         /// The file Save writes to: the start file, or the last one opened or saved.
         /// </summary>
-        private string _currentfile;
+        private string _currentfile = string.Empty;
         private bool _changed;
         /// <summary>
         /// Where in the text the next printed page starts.
@@ -34,20 +33,11 @@ namespace editform
             InitializeComponent();
         }
 
-        public string Title
-        {
-            set { this.Text = value; }
-        }
+        public string Title { set { this.Text = value; } }
 
-        public Size StartSize
-        {
-            set { this.Size = value; }
-        }
+        public Size StartSize { set { this.Size = value; } }
 
-        public Font StartFont
-        {
-            set { richTextBox1.Font = value; }
-        }
+        public Font StartFont { set { richTextBox1.Font = value; } }
 
         /// <summary>
         /// The document as RTF when AllowRtf is true, else as plain text. Set AllowRtf first.
@@ -68,40 +58,19 @@ namespace editform
             }
         }
 
-        public bool AllowDiscAccess
-        {
-            set { _allowdiscaccess = value; }
-        }
+        public bool AllowDiscAccess { set { _allowdiscaccess = value; } }
 
-        public bool AllowRtf
-        {
-            set { _allowrtf = value; }
-        }
+        public bool AllowRtf { set { _allowrtf = value; } }
 
-        public string StartFileName
-        {
-            set { _startfilename = value; }
-        }
+        public string StartFileName { set { _currentfile = value; } }
 
-        public bool SaveOnCloseDialog
-        {
-            set { _saveonclosedialog = value; }
-        }
+        public bool SaveOnCloseDialog { set { _saveonclosedialog = value; } }
 
-        public bool AdvancedPrint
-        {
-            set { _advancedprint = value; }
-        }
+        public bool AdvancedPrint { set { _advancedprint = value; } }
 
-        public bool EnableSpeech
-        {
-            set { _enablespeech = value; }
-        }
+        public bool EnableSpeech { set { _enablespeech = value; } }
 
-        public bool EnableSpellCheck
-        {
-            set { _enablespellcheck = value; }
-        }
+        public bool EnableSpellCheck { set { _enablespellcheck = value; } }
 
         private void EditForm_Load(object sender, EventArgs e)
         {
@@ -111,10 +80,9 @@ namespace editform
             dictationToolStripMenuItem.Available = _enablespeech;
             spellCheckToolStripMenuItem.Available = _enablespellcheck;
 
-            _currentfile = _startfilename;
-            if (File.Exists(_startfilename))
+            if (File.Exists(_currentfile))
             {
-                LoadDocument(_startfilename);
+                LoadDocument(_currentfile);
             }
             _changed = false;
         }

@@ -10,9 +10,7 @@ namespace tests
 {
     public class DictationTests
     {
-        /// <summary>
-        /// A modal editor with dictation whose microphone hears these lines; no lines, no microphone.
-        /// </summary>
+        /// <summary>A modal editor with dictation, hearing these lines; with none, without a microphone.</summary>
         static editor Dictating(string text, params string[] lines)
         {
             string file = lines.Length == 0 ? null : Path.GetTempFileName();
@@ -24,33 +22,24 @@ namespace tests
             return ed;
         }
 
-        static bool Open(EditForm f)
-        {
-            f.BeginInvoke((Action)f.dictationToolStripMenuItem.PerformClick);
-            return true;
-        }
+        static bool Open(EditForm f) => Ui.Later(f, f.dictationToolStripMenuItem.PerformClick);
 
-        static Control Part(string name)
-        {
-            DictationForm d = Ui.Find<DictationForm>();
-            return d == null ? null : d.Controls.Find(name, true)[0];
-        }
+        static Control Part(string name) => Ui.Find<DictationForm>()?.Controls.Find(name, true)[0];
 
+        /// <summary>Closes the dictation window with its Close button, then the editor.</summary>
         static bool Close(EditForm f)
         {
-            if (Part("btnClose") != null)
-                ((Button)Part("btnClose")).PerformClick();
-            else
-                f.Close();
-            return Ui.Find<EditForm>() == null;
+            if (Part("btnClose") == null)
+                return Ui.Close(f);
+            ((Button)Part("btnClose")).PerformClick();
+            return false;
         }
 
         [Fact]
         public void DictationWritesThePhrasesAtTheCaret()
         {
             editor ed = Dictating("[]", "one", "two");
-            Ui.Edit(ed, f => f.richTextBox1.SelectionStart == 0 && (f.richTextBox1.SelectionStart = 1) == 1 && Open(f),
-                f => f.richTextBox1.Text.Contains("two"), Close);
+            Ui.Edit(ed, f => (f.richTextBox1.SelectionStart = 1) == 1 && Open(f), f => f.richTextBox1.Text.Contains("two"), Close);
             Assert.Equal("[one two ]", ed.Document);
         }
 
@@ -67,11 +56,10 @@ namespace tests
         {
             editor ed = Dictating("", "one", "two", "", "three");
             Stopwatch muted = new Stopwatch();
-            Action click = () => typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Part("pbMikePic"), new object[] { EventArgs.Empty });
+            Func<bool> click = () => typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Part("pbMikePic"), new object[] { EventArgs.Empty }) == null;
             Ui.Edit(ed, Open,
-                f => { if (f.richTextBox1.Text == "one ") { click(); muted.Start(); } return muted.IsRunning; },
-                f => muted.ElapsedMilliseconds > 1500,
-                f => { Assert.Equal("one ", f.richTextBox1.Text); click(); return true; },
+                f => f.richTextBox1.Text == "one " && click() && (muted = Stopwatch.StartNew()) != null,
+                f => muted.ElapsedMilliseconds > 1500 && f.richTextBox1.Text == "one " && click(),
                 f => Part("lblStatus").Text == "No Input Detected",
                 f => f.richTextBox1.Text.Contains("three"), Close);
             Assert.Equal("one two three ", ed.Document);

@@ -13,19 +13,10 @@ namespace tests
     /// </summary>
     static class Ui
     {
-        public static editor Editor(string text)
-        {
-            return new editor { AllowRtf = false, UseSaveFileDialogWhenClosing = false, Document = text };
-        }
+        public static editor Editor(string text) => new editor { AllowRtf = false, UseSaveFileDialogWhenClosing = false, Document = text };
 
-        public static T Find<T>() where T : Form
-        {
-            return Application.OpenForms.OfType<T>().LastOrDefault();
-        }
+        public static T Find<T>() where T : Form => Application.OpenForms.OfType<T>().LastOrDefault();
 
-        /// <summary>
-        /// Clicks a button of the open dialog with this caption; false while there is none.
-        /// </summary>
         public static bool Answer(string caption, string button)
         {
             Form box = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Text == caption && !(f is EditForm));
@@ -33,19 +24,20 @@ namespace tests
             return box != null;
         }
 
-        /// <summary>
-        /// Opens the modal editor and runs the steps on it.
-        /// </summary>
-        public static void Edit(editor ed, params Func<EditForm, bool>[] steps)
-        {
+        /// <summary>Runs the action after this tick, as one that opens a modal window must.</summary>
+        public static bool Later(Control c, Action action) => c.BeginInvoke(action) != null;
+
+        public static bool Close(EditForm f) => Later(f, f.Close);
+
+        public static bool Edit(editor ed, params Func<EditForm, bool>[] steps) =>
             Run(() => ed.DisplayEditForm(new Form()), steps.Select(s => (Func<bool>)(() => Find<EditForm>() != null && s(Find<EditForm>()))).ToArray());
-        }
 
         /// <summary>
-        /// Calls show while a timer runs each step until it returns true. On a failure, or after 30 s,
-        /// the open windows are disposed and the failure is thrown here.
+        /// Calls show while a timer runs each step until it returns true, until the steps are done or no
+        /// editor is open; true when all were done. On a failure, or after 30 s, the open windows are
+        /// disposed and it is thrown here.
         /// </summary>
-        public static void Run(Action show, params Func<bool>[] steps)
+        public static bool Run(Action show, params Func<bool>[] steps)
         {
             Exception error = null;
             int next = 0;
@@ -72,13 +64,15 @@ namespace tests
             };
             timer.Start();
             show();
-            while (timer.Enabled)
+            while (timer.Enabled && Find<EditForm>() != null)
             {
                 Application.DoEvents();
                 Thread.Sleep(10);
             }
+            timer.Stop();
             if (error != null)
                 ExceptionDispatchInfo.Capture(error).Throw();
+            return next == steps.Length;
         }
     }
 }

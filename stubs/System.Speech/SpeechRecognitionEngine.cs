@@ -15,8 +15,7 @@ namespace System.Speech.Recognition
 
     public class RecognizerInfo
     {
-        public RecognizerInfo(CultureInfo culture) { Culture = culture; }
-        public CultureInfo Culture { get; }
+        public CultureInfo Culture { get; internal set; }
     }
 
     public class DictationGrammar
@@ -27,32 +26,27 @@ namespace System.Speech.Recognition
 
     public class RecognitionResult
     {
-        public RecognitionResult(string text) { Text = text; }
-        public string Text { get; }
+        public string Text { get; internal set; }
     }
 
     public class SpeechRecognizedEventArgs : EventArgs
     {
-        public SpeechRecognizedEventArgs(string text) { Result = new RecognitionResult(text); }
-        public RecognitionResult Result { get; }
+        public RecognitionResult Result { get; internal set; }
     }
 
     public class AudioLevelUpdatedEventArgs : EventArgs
     {
-        public AudioLevelUpdatedEventArgs(int level) { AudioLevel = level; }
-        public int AudioLevel { get; }
+        public int AudioLevel { get; internal set; }
     }
 
     public class AudioStateChangedEventArgs : EventArgs
     {
-        public AudioStateChangedEventArgs(AudioState state) { AudioState = state; }
-        public AudioState AudioState { get; }
+        public AudioState AudioState { get; internal set; }
     }
 
     public class AudioSignalProblemOccurredEventArgs : EventArgs
     {
-        public AudioSignalProblemOccurredEventArgs(AudioSignalProblem problem) { AudioSignalProblem = problem; }
-        public AudioSignalProblem AudioSignalProblem { get; }
+        public AudioSignalProblem AudioSignalProblem { get; internal set; }
     }
 
     public class SpeechRecognitionEngine : IDisposable
@@ -74,7 +68,7 @@ namespace System.Speech.Recognition
 
         public static ReadOnlyCollection<RecognizerInfo> InstalledRecognizers()
         {
-            return new List<RecognizerInfo> { new RecognizerInfo(new CultureInfo("en-US")) }.AsReadOnly();
+            return new List<RecognizerInfo> { new RecognizerInfo { Culture = new CultureInfo("en-US") } }.AsReadOnly();
         }
 
         public void LoadGrammar(DictationGrammar grammar) { _grammars.Add(grammar); }
@@ -107,14 +101,14 @@ namespace System.Speech.Recognition
                     string phrase = _lines[_next++];
                     if (phrase.Length == 0)
                     {
-                        Raise(context, AudioSignalProblemOccurred, new AudioSignalProblemOccurredEventArgs(AudioSignalProblem.NoSignal));
+                        Raise(context, AudioSignalProblemOccurred, new AudioSignalProblemOccurredEventArgs { AudioSignalProblem = AudioSignalProblem.NoSignal });
                     }
                     else
                     {
-                        Raise(context, AudioStateChanged, new AudioStateChangedEventArgs(AudioState.Speech));
-                        Raise(context, AudioLevelUpdated, new AudioLevelUpdatedEventArgs(Math.Min(phrase.Length, 100)));
-                        Raise(context, SpeechRecognized, new SpeechRecognizedEventArgs(phrase));
-                        Raise(context, AudioStateChanged, new AudioStateChangedEventArgs(AudioState.Silence));
+                        Raise(context, AudioStateChanged, new AudioStateChangedEventArgs { AudioState = AudioState.Speech });
+                        Raise(context, AudioLevelUpdated, new AudioLevelUpdatedEventArgs { AudioLevel = Math.Min(phrase.Length, 100) });
+                        Raise(context, SpeechRecognized, new SpeechRecognizedEventArgs { Result = new RecognitionResult { Text = phrase } });
+                        Raise(context, AudioStateChanged, new AudioStateChangedEventArgs { AudioState = AudioState.Silence });
                         if (mode == RecognizeMode.Single)
                         {
                             break;
@@ -122,7 +116,7 @@ namespace System.Speech.Recognition
                     }
                     Thread.Sleep(500);
                 }
-                Raise(context, AudioStateChanged, new AudioStateChangedEventArgs(AudioState.Stopped));
+                Raise(context, AudioStateChanged, new AudioStateChangedEventArgs { AudioState = AudioState.Stopped });
             }) { IsBackground = true }.Start();
         }
 
