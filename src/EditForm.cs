@@ -31,6 +31,8 @@ namespace editform
         public EditForm()
         {
             InitializeComponent();
+            // Mono's RichTextBox drops the formatting of rich text set before its handle exists.
+            IntPtr handle = richTextBox1.Handle;
         }
 
         public string Title { set { this.Text = value; } }

@@ -10,7 +10,7 @@ namespace tests
 {
     public class DictationTests
     {
-        /// <summary>A modal editor with dictation, hearing these lines; with none, without a microphone.</summary>
+        /// <summary>With no lines, no microphone.</summary>
         static editor Dictating(string text, params string[] lines)
         {
             string file = lines.Length == 0 ? null : Path.GetTempFileName();
@@ -26,7 +26,6 @@ namespace tests
 
         static Control Part(string name) => Ui.Find<DictationForm>()?.Controls.Find(name, true)[0];
 
-        /// <summary>Closes the dictation window with its Close button, then the editor.</summary>
         static bool Close(EditForm f)
         {
             if (Part("btnClose") == null)

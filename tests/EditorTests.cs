@@ -16,8 +16,7 @@ namespace tests
                 Assert.Equal("abc", f.richTextBox1.Text);
                 f.richTextBox1.Text = "edited";
                 size = f.Size;
-                f.Close();
-                return true;
+                return Ui.Close(f);
             });
             Assert.Equal("edited", ed.Document);
             Assert.Equal(size, ed.StartingWindowSize);

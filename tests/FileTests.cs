@@ -32,15 +32,17 @@ namespace tests
         }
 
         [Fact]
-        public void RtfFileKeepsItsBoldOnlyWhenRtfIsAllowed()
+        public void RtfKeepsItsBoldOnlyWhenRtfIsAllowed()
         {
             editor ed = Editing("bold.rtf", @"{\rtf1\ansi {\b bold} text}");
+            Ui.Edit(ed, Ui.Close);
+            Assert.Equal(@"{\rtf1\ansi {\b bold} text}", ed.Document);
             ed.AllowRtf = true;
             Ui.Edit(ed, Ui.Close);
             Assert.Contains(@"\b bold", ed.Document);
-            ed.AllowRtf = false;
+            ed.FileToOpen = "";
             Ui.Edit(ed, Ui.Close);
-            Assert.Equal(@"{\rtf1\ansi {\b bold} text}", ed.Document);
+            Assert.Contains(@"\b bold", ed.Document);
         }
 
         [Fact]

@@ -85,7 +85,7 @@ namespace System.Speech.Recognition
 
         public void RecognizeAsync() { RecognizeAsync(RecognizeMode.Single); }
 
-        /// <summary>Reads on from the last phrase on a thread of its own, raising the events on the caller's SynchronizationContext.</summary>
+        /// <summary>Reads on from the last phrase on its own thread, raising the events on the caller's context.</summary>
         public void RecognizeAsync(RecognizeMode mode)
         {
             if (_lines == null)
