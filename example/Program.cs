@@ -7,20 +7,15 @@ namespace example
 {
     public class Program : Form
     {
-        private readonly editor _editor = new editor();
+        private readonly editor _editor = new editor { WindowTitle = "Example", Document = "Hello", UseSpeechRecognition = true, UseSpellCheck = true, UseAdvancedPrintForm = true };
 
         public Program(string[] args)
         {
             this.Text = "editform example";
-            _editor.WindowTitle = "Example";
-            _editor.Document = "Hello";
             if (args.Length > 0)
             {
                 _editor.FileToOpen = args[0];
             }
-            _editor.UseSpeechRecognition = true;
-            _editor.UseSpellCheck = true;
-            _editor.UseAdvancedPrintForm = true;
 
             Button edit = new Button { Text = "Edit", Location = new Point(12, 12) };
             edit.Click += (s, e) =>

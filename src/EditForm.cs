@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.Drawing.Printing;
 using System.IO;
+using System.Linq;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using WeCantSpell.Hunspell;
@@ -17,14 +18,10 @@ namespace editform
         private bool _enablespeech;
         private bool _enablespellcheck;
 
-        /// <summary>
-        /// The file Save writes to: the start file, or the last one opened or saved.
-        /// </summary>
+        /// <summary>The file Save writes to: the start file, or the last one opened or saved.</summary>
         private string _currentfile = string.Empty;
         private bool _changed;
-        /// <summary>
-        /// Where in the text the next printed page starts.
-        /// </summary>
+        /// <summary>Where in the text the next printed page starts.</summary>
         private int _printposition;
         private WordList _dictionary;
 
@@ -41,9 +38,7 @@ namespace editform
 
         public Font StartFont { set { richTextBox1.Font = value; } }
 
-        /// <summary>
-        /// The document as RTF when AllowRtf is true, else as plain text. Set AllowRtf first.
-        /// </summary>
+        /// <summary>The document as RTF when AllowRtf is true, else as plain text. Set AllowRtf first.</summary>
         public string DocumentText
         {
             get { return _allowrtf ? richTextBox1.Rtf : richTextBox1.Text; }
@@ -99,9 +94,7 @@ namespace editform
             return _allowrtf ? "Rich Text (*.rtf)|*.rtf|Text (*.txt)|*.txt" : "Text (*.txt)|*.txt";
         }
 
-        /// <summary>
-        /// A .rtf file is rich text when AllowRtf is true; every other file is plain text.
-        /// </summary>
+        /// <summary>A .rtf file is rich text when AllowRtf is true; every other file is plain text.</summary>
         private RichTextBoxStreamType FileType(string file)
         {
             bool rtf = _allowrtf && Path.GetExtension(file).Equals(".rtf", StringComparison.OrdinalIgnoreCase);
@@ -122,9 +115,7 @@ namespace editform
             _changed = false;
         }
 
-        /// <summary>
-        /// Returns false when the user cancels the Save dialog.
-        /// </summary>
+        /// <summary>Returns false when the user cancels the Save dialog.</summary>
         private bool SaveAs()
         {
             using (SaveFileDialog d = new SaveFileDialog())
@@ -188,6 +179,19 @@ namespace editform
                 using (PrintPreviewDialog d = new PrintPreviewDialog())
                 {
                     d.Document = printDocument1;
+                    // Mono's preview gives its Print button (first on its ToolBar) no effect and leaves
+                    // the document on its preview controller.
+                    foreach (ToolBar bar in d.Controls.OfType<ToolBar>())
+                    {
+                        bar.ButtonClick += (o, a) =>
+                        {
+                            if (a.Button == bar.Buttons[0])
+                            {
+                                printDocument1.PrintController = new StandardPrintController();
+                                printDocument1.Print();
+                            }
+                        };
+                    }
                     d.ShowDialog(this);
                 }
             }
@@ -209,9 +213,7 @@ namespace editform
             _printposition = 0;
         }
 
-        /// <summary>
-        /// Draws the whole lines of the rest of the text that fit within the margins.
-        /// </summary>
+        /// <summary>Draws the whole lines of the rest of the text that fit within the margins.</summary>
         private void printDocument1_PrintPage(object sender, PrintPageEventArgs e)
         {
             string rest = richTextBox1.Text.Substring(_printposition);
@@ -231,17 +233,13 @@ namespace editform
             }
         }
 
-        /// <summary>
-        /// Puts a recognised phrase at the caret, in place of any selection, with a space after it.
-        /// </summary>
+        /// <summary>Puts a recognised phrase at the caret, in place of any selection, with a space after it.</summary>
         private void InsertPhrase(string s)
         {
             richTextBox1.SelectedText = s + " ";
         }
 
-        /// <summary>
-        /// Selects the next unknown word after the caret and offers the dictionary's suggestions at it.
-        /// </summary>
+        /// <summary>Selects the next unknown word after the caret and offers the dictionary's suggestions at it.</summary>
         private void spellCheckToolStripMenuItem_Click(object sender, EventArgs e)
         {
             if (_dictionary == null)

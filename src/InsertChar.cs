@@ -1,7 +1,7 @@
 namespace editform
 {
     /// <summary>
-    /// Receives a recognised phrase from DictationForm and writes it into the document.
+    /// Writes a phrase that DictationForm recognised into the document.
     /// </summary>
     public delegate void InsertChar(string s);
 }

@@ -13,7 +13,7 @@ namespace tests
             int pages = 0;
             Ui.Edit(Ui.Editor(string.Join("\n", Enumerable.Repeat("A line to print", lines))), f =>
             {
-                PreviewPrintController preview = new PreviewPrintController();
+                var preview = new PreviewPrintController();
                 f.printDocument1.PrintController = preview;
                 f.printDocument1.Print();
                 pages = preview.GetPreviewPageInfo().Length;

@@ -42,7 +42,7 @@ namespace tests
             Exception error = null;
             int next = 0;
             Stopwatch watch = Stopwatch.StartNew();
-            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
+            var timer = new System.Windows.Forms.Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
                 try

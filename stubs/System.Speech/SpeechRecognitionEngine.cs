@@ -1,6 +1,5 @@
 // Stand-in for the System.Speech recognizer, a speech engine with a microphone (a device): its microphone is the text file named by SPEECH_INPUT_FILE, one spoken phrase a line.
 using System.Collections.Generic;
-using System.Collections.ObjectModel;
 using System.Globalization;
 using System.IO;
 using System.Threading;
@@ -58,6 +57,7 @@ namespace System.Speech.Recognition
         /// <summary>Counts starts and stops; a reading thread ends when it changes.</summary>
         private int _run;
         private bool _disposed;
+        private SynchronizationContext _context;
 
         public event EventHandler<SpeechRecognizedEventArgs> SpeechRecognized;
         public event EventHandler<AudioLevelUpdatedEventArgs> AudioLevelUpdated;
@@ -66,9 +66,9 @@ namespace System.Speech.Recognition
 
         public SpeechRecognitionEngine(RecognizerInfo recognizer) { _recognizer = recognizer; }
 
-        public static ReadOnlyCollection<RecognizerInfo> InstalledRecognizers()
+        public static List<RecognizerInfo> InstalledRecognizers()
         {
-            return new List<RecognizerInfo> { new RecognizerInfo { Culture = new CultureInfo("en-US") } }.AsReadOnly();
+            return new List<RecognizerInfo> { new RecognizerInfo { Culture = new CultureInfo("en-US") } };
         }
 
         public void LoadGrammar(DictationGrammar grammar) { _grammars.Add(grammar); }
@@ -92,7 +92,7 @@ namespace System.Speech.Recognition
             {
                 throw new InvalidOperationException("No audio input is set.");
             }
-            SynchronizationContext context = SynchronizationContext.Current ?? new SynchronizationContext();
+            _context = SynchronizationContext.Current ?? new SynchronizationContext();
             int run = ++_run;
             new Thread(() =>
             {
@@ -101,14 +101,14 @@ namespace System.Speech.Recognition
                     string phrase = _lines[_next++];
                     if (phrase.Length == 0)
                     {
-                        Raise(context, AudioSignalProblemOccurred, new AudioSignalProblemOccurredEventArgs { AudioSignalProblem = AudioSignalProblem.NoSignal });
+                        Raise(AudioSignalProblemOccurred, new AudioSignalProblemOccurredEventArgs { AudioSignalProblem = AudioSignalProblem.NoSignal });
                     }
                     else
                     {
-                        Raise(context, AudioStateChanged, new AudioStateChangedEventArgs { AudioState = AudioState.Speech });
-                        Raise(context, AudioLevelUpdated, new AudioLevelUpdatedEventArgs { AudioLevel = Math.Min(phrase.Length, 100) });
-                        Raise(context, SpeechRecognized, new SpeechRecognizedEventArgs { Result = new RecognitionResult { Text = phrase } });
-                        Raise(context, AudioStateChanged, new AudioStateChangedEventArgs { AudioState = AudioState.Silence });
+                        Raise(AudioStateChanged, new AudioStateChangedEventArgs { AudioState = AudioState.Speech });
+                        Raise(AudioLevelUpdated, new AudioLevelUpdatedEventArgs { AudioLevel = Math.Min(phrase.Length, 100) });
+                        Raise(SpeechRecognized, new SpeechRecognizedEventArgs { Result = new RecognitionResult { Text = phrase } });
+                        Raise(AudioStateChanged, new AudioStateChangedEventArgs { AudioState = AudioState.Silence });
                         if (mode == RecognizeMode.Single)
                         {
                             break;
@@ -116,7 +116,7 @@ namespace System.Speech.Recognition
                     }
                     Thread.Sleep(500);
                 }
-                Raise(context, AudioStateChanged, new AudioStateChangedEventArgs { AudioState = AudioState.Stopped });
+                Raise(AudioStateChanged, new AudioStateChangedEventArgs { AudioState = AudioState.Stopped });
             }) { IsBackground = true }.Start();
         }
 
@@ -128,9 +128,9 @@ namespace System.Speech.Recognition
             _disposed = true;
         }
 
-        private void Raise<T>(SynchronizationContext context, EventHandler<T> handler, T args) where T : EventArgs
+        private void Raise<T>(EventHandler<T> handler, T args) where T : EventArgs
         {
-            context.Post(state =>
+            _context.Post(state =>
             {
                 if (handler != null && !_disposed)
                 {
