@@ -55,8 +55,8 @@ namespace System.Speech.Recognition
         private string[] _lines;
         private int _next;
         /// <summary>Counts starts and stops; a reading thread ends when it changes.</summary>
-        private int _run;
-        private bool _disposed;
+        private volatile int _run;
+        private volatile bool _disposed;
         private SynchronizationContext _context;
 
         public event EventHandler<SpeechRecognizedEventArgs> SpeechRecognized;
