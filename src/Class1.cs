@@ -106,7 +106,7 @@ namespace editform
             e.EnableSpeech = _UseSpeechRecognition;
             e.EnableSpellCheck = _UseSpellCheck;
 
-            // An all-zero size means no size was set. In that case the stored size becomes the
+            // An all-zero size means no size was set. In that case the editor opens at the
             // owner's size minus 16 wide and 42 high, for example 800 by 600 becoming 784 by 558.
             if (_startsize != new System.Drawing.Size(0, 0))
             {
@@ -117,6 +117,7 @@ namespace editform
                 
                 _startsize.Height = f.Height - 42;
                 _startsize.Width = f.Width - 16;
+                e.StartSize = _startsize;
             }
 
             if (_StartFont != null)

@@ -17,6 +17,10 @@ namespace editform
             {
                 components.Dispose();
             }
+            if (disposing && SRReference != null)
+            {
+                SRReference.Dispose();
+            }
             base.Dispose(disposing);
         }
 
