@@ -19,8 +19,7 @@ namespace System.Speech.Recognition
 
     public class DictationGrammar
     {
-        private readonly string _topic;
-        public DictationGrammar(string topic) { _topic = topic; }
+        public DictationGrammar(string topic) { }
     }
 
     public class RecognitionResult
@@ -50,8 +49,6 @@ namespace System.Speech.Recognition
 
     public class SpeechRecognitionEngine : IDisposable
     {
-        private readonly RecognizerInfo _recognizer;
-        private readonly List<DictationGrammar> _grammars = new List<DictationGrammar>();
         private string[] _lines;
         private int _next;
         /// <summary>Counts starts and stops; a reading thread ends when it changes.</summary>
@@ -64,14 +61,14 @@ namespace System.Speech.Recognition
         public event EventHandler<AudioStateChangedEventArgs> AudioStateChanged;
         public event EventHandler<AudioSignalProblemOccurredEventArgs> AudioSignalProblemOccurred;
 
-        public SpeechRecognitionEngine(RecognizerInfo recognizer) { _recognizer = recognizer; }
+        public SpeechRecognitionEngine(RecognizerInfo recognizer) { }
 
         public static List<RecognizerInfo> InstalledRecognizers()
         {
             return new List<RecognizerInfo> { new RecognizerInfo { Culture = new CultureInfo("en-US") } };
         }
 
-        public void LoadGrammar(DictationGrammar grammar) { _grammars.Add(grammar); }
+        public void LoadGrammar(DictationGrammar grammar) { }
 
         public void SetInputToDefaultAudioDevice()
         {
@@ -82,8 +79,6 @@ namespace System.Speech.Recognition
             }
             _lines = File.ReadAllLines(file);
         }
-
-        public void RecognizeAsync() { RecognizeAsync(RecognizeMode.Single); }
 
         /// <summary>Reads on from the last phrase on its own thread, raising the events on the caller's context.</summary>
         public void RecognizeAsync(RecognizeMode mode)
