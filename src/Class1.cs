@@ -35,7 +35,7 @@ namespace editform
     {
         private string _windowtitle = string.Empty;
         private string _documenttext = string.Empty;
-        private bool _allowdiscacccess = true;
+        private bool _allowdiscaccess = true;
         private bool _allowrtf = true;
         private string _filetoopen = string.Empty;
 
@@ -59,7 +59,7 @@ namespace editform
         public void DisplayEditForm()
         {
             EditForm e = new EditForm();
-            e.AllowDiscAccess = _allowdiscacccess;
+            e.AllowDiscAccess = _allowdiscaccess;
             e.AllowRtf = _allowrtf;
             e.DocumentText = _documenttext;
             e.Title = _windowtitle;
@@ -94,7 +94,7 @@ namespace editform
         public void DisplayEditForm(Form  f)
         {
             EditForm e = new EditForm();
-            e.AllowDiscAccess = _allowdiscacccess;
+            e.AllowDiscAccess = _allowdiscaccess;
             e.AllowRtf = _allowrtf;
             // The speech, spell-check, advanced-print and save-on-close options reach the form
             // only through this modal overload.
@@ -148,8 +148,8 @@ namespace editform
 
         public bool AllowDiscAccess
         {
-            get { return _allowdiscacccess; }
-            set { _allowdiscacccess = value; }
+            get { return _allowdiscaccess; }
+            set { _allowdiscaccess = value; }
         }
 
         public bool UseSaveFileDialogWhenClosing
