@@ -25,8 +25,7 @@ namespace editform
         /// </summary>
         public string GetVersion()
         {
-            string v = System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString();
-            return v;
+            return System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString();
         }
 
     }
@@ -73,10 +72,7 @@ namespace editform
             }
             else
             {
-                System.Drawing.Size s = new System.Drawing.Size(0, 0);
-                s.Height = 481;
-                s.Width = 711;
-                e.StartSize = s;
+                e.StartSize = new System.Drawing.Size(711, 481);
             }
 
             if (_StartFont != null)
